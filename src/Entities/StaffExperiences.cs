@@ -1,0 +1,19 @@
+using System;
+namespace HMS.Entities
+{
+    /// <summary>
+    /// Past job of one staff member as the DAL hands it to callers.
+    /// </summary>
+    public class StaffExperiences
+    {
+        public int ID { get; set; }
+        public int StaffID { get; set; }
+        public int YearFrom { get; set; }
+        public int YearTo { get; set; }
+        public string Role { get; set; }
+        public string Orgnization { get; set; }
+        public string Address { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime CreatedOn { get; set; }
+    }
+}
