@@ -18,9 +18,8 @@ namespace HMS.DAL
         /// </summary>
         public StaffExperiences GetExperiencesByID(int staffid)
         {
-            // No filter uses staffid, so Single throws unless the table holds exactly one row,
-            // whatever ID is passed.
-            var experiences = dbcontext.HMS_StaffExperiences.Select(q =>
+            // Single throws unless this staff member has exactly one row.
+            var experiences = dbcontext.HMS_StaffExperiences.Where(q => q.Staff_ID == staffid).Select(q =>
                 new StaffExperiences 
                 {
                         YearTo = q.Experiences_YearTo,

@@ -17,8 +17,8 @@ namespace HMS.DAL
         /// </summary>
         public StaffQualification GetQualificationById(int staffid)
         {
-            // staffid is not used, so Single throws on an empty table or on more than one row.
-            var qualification = dbcontext.HMS_StaffQualification.Select(q =>
+            // Single throws when this staff member has no row or more than one.
+            var qualification = dbcontext.HMS_StaffQualification.Where(q => q.Staff_ID == staffid).Select(q =>
                 new StaffQualification
                 {
                     Degree = q.Qualification_Degree,
