@@ -29,8 +29,8 @@ namespace HMS.DAL
             string oradb = HMSConfig.GetSqlConnectionString;
             OracleConnection conn = new OracleConnection(oradb);
             OracleCommand cmd = conn.CreateCommand();
-            // Only the command is disposed here; the connection opened below is never closed or
-            // disposed in this method.
+            // The connection and the command are both disposed when the using blocks end.
+            using (conn)
             using (cmd)
             {
                 try
@@ -63,8 +63,8 @@ namespace HMS.DAL
                             objGetProductDataList.SALE_PRICE = dtGetQueryData.Rows[i]["SALE_PRICE"].ToString();
                             objGetProductDataList.STORE_NO = dtGetQueryData.Rows[i]["STORE_NO"].ToString();
                             objGetProductDataList.BARCODE = dtGetQueryData.Rows[i]["BARCODE"].ToString();
-                            // An empty or null discount becomes 0; a non-integer value throws,
-                            // ends the loop and keeps only earlier rows.
+                            // An empty or null discount becomes 0; a non-integer value throws to
+                            // the caller.
                             objGetProductDataList.ITEM_DISCOUNT = string.IsNullOrEmpty(dtGetQueryData.Rows[i]["ITEM_DISCOUNT"].ToString()) ? 0 : Convert.ToInt32(dtGetQueryData.Rows[i]["ITEM_DISCOUNT"].ToString());
                             objGetProductDataList.ITEM_DISCOUNT_EXPIRTY = dtGetQueryData.Rows[i]["ITEM_DISCOUNT_EXPIRTY"].ToString();
                             objGetProductDataList.ITEM_DISCOUNT_TYPE = dtGetQueryData.Rows[i]["ITEM_DISCOUNT_TYPE"].ToString();
@@ -81,9 +81,9 @@ namespace HMS.DAL
                 }
                 catch (Exception Ex)
                 {
-                    // The message is kept only in a local and not returned, so the cause of a
-                    // failure is lost.
+                    // The exception is rethrown, so a failure does not look like an empty result.
                     Error = Ex.Message;
+                    throw;
                 }
             }
 
