@@ -131,7 +131,7 @@ namespace HMS.DAL
             hms_branch.Branch_Mobile = branch.Mobile;
             hms_branch.Branch_Phone = branch.Phone;
             hms_branch.Branch_Website = branch.Website;
-            hms_branch.Branch_Active = true;
+            hms_branch.Branch_Active = branch.Active;
             hms_branch.Branch_ModifyBy = "Admin";
             hms_branch.Branch_ModifyOn = DateTime.Now;
 

@@ -16,9 +16,9 @@ namespace HMS.DAL
         HMSEntities dbcontext = new HMSEntities();
 
         /// <summary>
-        /// Description : To Get the single Country record of HMS_Country Entity, ordered by name.
+        /// Description : To Get the first Country record of HMS_Country Entity, ordered by name.
         /// </summary>
-        /// <returns>Country details</returns>
+        /// <returns>Country details, or null when there is no country</returns>
         public Country GetCountryDetails()
         {
             var country = from c in dbcontext.HMS_Country
@@ -29,7 +29,7 @@ namespace HMS.DAL
                               CountryName = c.Country_Name,
                               Active = c.Country_Active
                           };
-            return country.Single();
+            return country.FirstOrDefault();
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace HMS.DAL
                 throw new ArgumentException("Country doesn't exists.");
             hms_country.Country_ID = country.CountryID;
             hms_country.Country_Name = country.CountryName;
-            hms_country.Country_Active = true;
+            hms_country.Country_Active = country.Active;
             hms_country.Country_ModifyBy = "Admin";
             hms_country.Country_ModifyOn = DateTime.Now;
             dbcontext.SaveChanges();

@@ -54,7 +54,7 @@ namespace HMS.DAL
                     Hospital_Website = hospital.Website,
                     Hospital_CreatedBy = hospital.CreatedBy,
                     Hospital_CreatedOn = hospital.CreatedOn,
-               
+                    Hospital_Active = hospital.Active
                 };
                 // The name check runs before the insert, so a duplicate throws ArgumentException
                 // and nothing is added.
@@ -127,6 +127,7 @@ namespace HMS.DAL
             hosp.Hospital_Fax = hospital.Fax;
             hosp.Hospital_Logo = hospital.Logo;
             hosp.Hospital_Mobile = hospital.MobileNumber;
+            hosp.Hospital_Website = hospital.Website;
             hosp.Hospital_Active = hospital.Active;
             hosp.Hospital_ModifyBy = hospital.ModifyBy;
             hosp.Hospital_ModifyOn = hospital.ModifyOn;

@@ -18,14 +18,14 @@ namespace HMS.DAL
         /// </summary>
         public StaffExperiences GetExperiencesByID(int staffid)
         {
-            // Single throws unless this staff member has exactly one row.
+            // Null when this staff member has no row.
             var experiences = dbcontext.HMS_StaffExperiences.Where(q => q.Staff_ID == staffid).Select(q =>
                 new StaffExperiences 
                 {
                         YearTo = q.Experiences_YearTo,
                         YearFrom = q.Experiences_YearFrom,
                    
-                }).Single();
+                }).FirstOrDefault();
 
             return experiences;
         }

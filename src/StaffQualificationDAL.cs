@@ -17,14 +17,14 @@ namespace HMS.DAL
         /// </summary>
         public StaffQualification GetQualificationById(int staffid)
         {
-            // Single throws when this staff member has no row or more than one.
+            // Null when this staff member has no row.
             var qualification = dbcontext.HMS_StaffQualification.Where(q => q.Staff_ID == staffid).Select(q =>
                 new StaffQualification
                 {
                     Degree = q.Qualification_Degree,
                     CollegeName = q.Qualification_CollegeName,
                     Passout = q.Qualification_Passout,
-                }).Single();
+                }).FirstOrDefault();
 
             return qualification;
         }

@@ -16,14 +16,20 @@ namespace HMS.DAL.Tests
         public void Countries()
         {
             var dal = new CountryDAL();
+            dal.Add(new Country { CountryName = "Nepal", Active = true });
             dal.Add(new Country { CountryName = "India", Active = true });
             var country = new CountryDAL().GetCountryDetails();
             Assert.Equal("India", country.CountryName);
             Assert.True(country.Active);
-            dal.Update(new Country { CountryID = country.CountryID, CountryName = "Bharat" });
-            Assert.Equal("Bharat", new CountryDAL().GetCountryDetails().CountryName);
+            dal.Update(new Country { CountryID = country.CountryID, CountryName = "Bharat", Active = false });
+            var updated = new CountryDAL().GetCountryDetails();
+            Assert.Equal("Bharat", updated.CountryName);
+            Assert.False(updated.Active);
             dal.Delete(country);
-            Assert.Throws<InvalidOperationException>(() => new CountryDAL().GetCountryDetails());
+            var nepal = new CountryDAL().GetCountryDetails();
+            Assert.Equal("Nepal", nepal.CountryName);
+            dal.Delete(nepal);
+            Assert.Null(new CountryDAL().GetCountryDetails());
         }
 
         [Fact]
@@ -60,8 +66,10 @@ namespace HMS.DAL.Tests
             dal.Add(new Hospital { HospitalName = "Care Hospital", Established = "1990", Email = "care@example.org", CreatedOn = DateTime.Now });
             var hospital = new HospitalDAL().GetAllHospital().Single(h => h.HospitalName == "Care Hospital");
             Assert.Equal("1990", hospital.Established);
-            dal.Update(new Hospital { HospitalID = hospital.HospitalID, HospitalName = "Care Hospital", Established = "1991", Active = true });
-            Assert.Equal("1991", new HospitalDAL().GetAllHospital().Single(h => h.HospitalID == hospital.HospitalID).Established);
+            dal.Update(new Hospital { HospitalID = hospital.HospitalID, HospitalName = "Care Hospital", Established = "1991", Website = "care.example.org", Active = true });
+            var updated = new HospitalDAL().GetAllHospital().Single(h => h.HospitalID == hospital.HospitalID);
+            Assert.Equal("1991", updated.Established);
+            Assert.Equal("care.example.org", updated.Website);
             dal.Delete(hospital);
             Assert.DoesNotContain(new HospitalDAL().GetAllHospital(), h => h.HospitalID == hospital.HospitalID);
         }
@@ -74,8 +82,10 @@ namespace HMS.DAL.Tests
             dal.Add(new Branch { HospitalID = 8, BranchName = "West Branch", Active = true });
             var branch = new BranchDAL().GetBranchByHospitalID(7).Single();
             Assert.Equal("East Branch", branch.BranchName);
-            dal.Update(new Branch { BranchID = branch.BranchID, HospitalID = 7, BranchName = "East Wing" });
-            Assert.Equal("East Wing", new BranchDAL().GetAllBranch().Single(b => b.BranchID == branch.BranchID).BranchName);
+            dal.Update(new Branch { BranchID = branch.BranchID, HospitalID = 7, BranchName = "East Wing", Active = false });
+            var updated = new BranchDAL().GetAllBranch().Single(b => b.BranchID == branch.BranchID);
+            Assert.Equal("East Wing", updated.BranchName);
+            Assert.False(updated.Active);
             dal.Delete(branch);
             Assert.Empty(new BranchDAL().GetBranchByHospitalID(7));
             Assert.Single(new BranchDAL().GetBranchByHospitalID(8));
@@ -121,7 +131,7 @@ namespace HMS.DAL.Tests
             dal.Update(new StaffExperiences { ID = id, YearFrom = 2002, YearTo = 2006 });
             Assert.Equal(2002, new StaffExperiencesDAL().GetExperiencesByID(first).YearFrom);
             dal.Delete(new StaffExperiences { ID = id });
-            Assert.Throws<InvalidOperationException>(() => new StaffExperiencesDAL().GetExperiencesByID(first));
+            Assert.Null(new StaffExperiencesDAL().GetExperiencesByID(first));
         }
 
         [Fact]
@@ -138,7 +148,7 @@ namespace HMS.DAL.Tests
             dal.Update(new StaffQualification { ID = id, Degree = "MD", CollegeName = "Medical College", Passout = "2007" });
             Assert.Equal("MD", new StaffQualificationDAL().GetQualificationById(first).Degree);
             dal.Delete(new StaffQualification { ID = id });
-            Assert.Throws<InvalidOperationException>(() => new StaffQualificationDAL().GetQualificationById(first));
+            Assert.Null(new StaffQualificationDAL().GetQualificationById(first));
         }
     }
 }
