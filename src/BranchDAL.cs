@@ -88,7 +88,7 @@ namespace HMS.DAL
 
             //Adding and inserting data to the HMS_Branch table
             dbcontext.HMS_Branch.Add(hms_branch);
-            var result = dbcontext.SaveChanges();
+            dbcontext.SaveChanges();
             return true;
         }
 

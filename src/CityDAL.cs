@@ -49,7 +49,7 @@ namespace HMS.DAL
             if (city_check)
                 throw new ArgumentException("City Already Exist");
             dbContext.HMS_City.Add(city_add);
-            var result = dbContext.SaveChanges();
+            dbContext.SaveChanges();
             return true;
         }
 

@@ -55,7 +55,7 @@ namespace HMS.DAL
 
             //Adding and inserting data to the HMS_Country table
             dbcontext.HMS_Country.Add(hms_country);
-            var result = dbcontext.SaveChanges();
+            dbcontext.SaveChanges();
             return true;
         }
 

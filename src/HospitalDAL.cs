@@ -64,7 +64,7 @@ namespace HMS.DAL
                 dbContext.HMS_Hospital.Add(hosp);
                 // Validation failures from this save land in the catch below; the
                 // ArgumentException above is not caught there.
-                int result = dbContext.SaveChanges(); 
+                dbContext.SaveChanges();
             }
             catch (DbEntityValidationException ex)
             {

@@ -40,7 +40,7 @@ namespace HMS.DAL
             if (IsroleAlreadyExist(role))
                 throw new ArgumentException("Role Already Exist");
             dbContext.HMS_Role.Add(rol);
-            int save = dbContext.SaveChanges();
+            dbContext.SaveChanges();
             return true;
         }
         public bool IsroleAlreadyExist(Role role)

@@ -56,7 +56,7 @@ namespace HMS.DAL
                 throw new ArgumentException("Staff Already Exist");
 
             dbContext.HMS_Staff.Add(stff);
-            int save = dbContext.SaveChanges();
+            dbContext.SaveChanges();
             // After SaveChanges, Entity Framework writes the store-generated key back into the
             // entity, so the new ID is returned here.
             return stff.Staff_ID;

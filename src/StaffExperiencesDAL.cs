@@ -46,7 +46,7 @@ namespace HMS.DAL
             dbcontext.HMS_StaffExperiences.Add(ex);
             // The change count is ignored; failures surface as exceptions from SaveChanges, so
             // true is the only return value.
-            int result = dbcontext.SaveChanges();
+            dbcontext.SaveChanges();
             return true;
         }
 

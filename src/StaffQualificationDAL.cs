@@ -41,8 +41,8 @@ namespace HMS.DAL
                 Qualification_CreatedOn = DateTime.Now
             };
             dbcontext.HMS_StaffQualification.Add(Qua);
-            // Result is unused; any failure throws, so the method only ever returns true.
-            int result = dbcontext.SaveChanges();
+            // The change count is not read; any failure throws, so the method only ever returns true.
+            dbcontext.SaveChanges();
             return true;
         }
 

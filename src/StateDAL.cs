@@ -40,7 +40,7 @@ namespace HMS.DAL
             if (IsStateAlreadyExist(state))
              throw new ArgumentException("State Already Exist");
             dbContext.HMS_State.Add(sta);
-            int save = dbContext.SaveChanges();
+            dbContext.SaveChanges();
             return true;        
         }
         public bool IsStateAlreadyExist(Entities.State state)
