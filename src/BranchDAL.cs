@@ -82,8 +82,7 @@ namespace HMS.DAL
             };
 
             //Checking weather branch is already exists or not is the code
-            var branches = IsBranchIsAlreadyExist(branch);
-            if (branches)
+            if (IsBranchIsAlreadyExist(branch))
                 throw new ArgumentException("Branch Already Exists");
 
             //Adding and inserting data to the HMS_Branch table

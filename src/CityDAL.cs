@@ -45,8 +45,7 @@ namespace HMS.DAL
                 City_CreatedOn = city.CreatedOn
             };
 
-            var city_check = iscityAleardyeExist(city);
-            if (city_check)
+            if (iscityAleardyeExist(city))
                 throw new ArgumentException("City Already Exist");
             dbContext.HMS_City.Add(city_add);
             dbContext.SaveChanges();

@@ -49,8 +49,7 @@ namespace HMS.DAL
             };
 
             //Checking weather country is already exists or not is the code
-            var country_count = IsCountryAlreadyExist(country);
-            if (country_count)
+            if (IsCountryAlreadyExist(country))
                 throw new ArgumentException("Country Already Exist");
 
             //Adding and inserting data to the HMS_Country table
