@@ -5,9 +5,9 @@ namespace HMS.DAL.Interface
     public interface IStaffQualificationDAL
     {
         /// <summary>
-        /// Reads one qualification record by the integer key given in the parameter.
+        /// Reads the qualification of the staff member with the given staff ID.
         /// </summary>
-        StaffQualification GetQualificationById(int qualification);
+        StaffQualification GetQualificationById(int staffid);
         bool Add(StaffQualification qualification);
         bool Update(StaffQualification qualification);
         bool Delete(StaffQualification qualification);
